@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using IKVM.Attributes;
 using java.lang;
-using java.util;
 using ucar.nc2;
 using ucar.nc2.constants;
 using class_ = java.lang.Class;

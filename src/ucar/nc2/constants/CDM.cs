@@ -14,7 +14,7 @@ namespace ucar.nc2.constants
 		/// <summary>
 		/// Shared UTF-8 charset for encoding names and string data in this model.
 		/// </summary>
-		public static readonly global::java.nio.charset.Charset utf8Charset;
+		public static readonly global::java.nio.charset.Charset utf8Charset = global::java.nio.charset.Charset.forName("UTF-8");
 		
 		/// <summary>
 		/// Attribute names that start with an underscore are reserved entries used by the library,

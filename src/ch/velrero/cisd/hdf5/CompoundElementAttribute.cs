@@ -168,7 +168,7 @@ namespace ch.velrero.cisd.hdf5
 			[global::IKVM.Attributes.HideFromJava]
 			get
 			{
-				return (HDF5DataTypeVariant.__Enum)getValue("typeVariant");
+				return (HDF5DataTypeVariant.__Enum)((HDF5DataTypeVariant)getValue("typeVariant")).ordinal();
 			}
 			[global::IKVM.Attributes.HideFromJava]
 			set

@@ -16,9 +16,9 @@ namespace ch.velrero.cisd.hdf5.h5ar
 		/// Shared visitor instances; .NET callers that cannot reach interface statics read them
 		/// through __Fields.
 		/// </summary>
-		public static readonly global::ch.velrero.cisd.hdf5.h5ar.IArchiveEntryVisitor DEFAULT_VISITOR;
+		public static readonly global::ch.velrero.cisd.hdf5.h5ar.IArchiveEntryVisitor DEFAULT_VISITOR = new Printer(true);
 		
-		public static readonly global::ch.velrero.cisd.hdf5.h5ar.IArchiveEntryVisitor NONVERBOSE_VISITOR;
+		public static readonly global::ch.velrero.cisd.hdf5.h5ar.IArchiveEntryVisitor NONVERBOSE_VISITOR = new Printer(false);
 		
 		void visit(global::ch.velrero.cisd.hdf5.h5ar.ArchiveEntry ae);
 		
@@ -39,6 +39,24 @@ namespace ch.velrero.cisd.hdf5.h5ar
 			}
 			
 			
+		}
+		
+		/// <summary>
+		/// Prints each entry on System.out: size and path when verbose, else the path alone.
+		/// </summary>
+		internal sealed class Printer : global::java.lang.Object, global::ch.velrero.cisd.hdf5.h5ar.IArchiveEntryVisitor
+		{
+			private readonly bool verbose;
+
+			internal Printer(bool verbose)
+			{
+				this.verbose = verbose;
+			}
+
+			public void visit(global::ch.velrero.cisd.hdf5.h5ar.ArchiveEntry ae)
+			{
+				global::java.lang.System.@out.println(ae.describe(verbose));
+			}
 		}
 		
 	}
