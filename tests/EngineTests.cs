@@ -1,4 +1,5 @@
 using System.IO;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using mdbtools.dbengine;
 using mdbtools.dbengine.functions;
@@ -79,6 +80,17 @@ namespace JavaLibraries.Tests
 			Assert.Equal(38, Regex.Matches(output, "^executing: SELECT ", RegexOptions.Multiline).Count);
 			Assert.DoesNotContain("failed", output);
 			Assert.EndsWith("all tests passed" + System.Environment.NewLine, output);
+		}
+
+		[Fact]
+		public void ProgramFailsAQueryThatReturnsFewerRowsThanExpected()
+		{
+			mdbtools.dbengine.Tests program = new mdbtools.dbengine.Tests();
+			BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+			typeof(mdbtools.dbengine.Tests).GetMethod("buildTestCases", flags).Invoke(program, null);
+			mdbtools.dbengine.Tests.Test test = ((mdbtools.dbengine.Tests.Test[])typeof(mdbtools.dbengine.Tests).GetField("tests", flags).GetValue(program))[7];
+			test.data = new[] { test.data[0], test.data[0] };
+			Assert.False((bool)typeof(mdbtools.dbengine.Tests).GetMethod("runTest", flags).Invoke(program, new object[] { 7 }));
 		}
 
 		[Fact]

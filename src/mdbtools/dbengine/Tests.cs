@@ -1368,9 +1368,11 @@ namespace mdbtools.dbengine
 			int i = 0;
 			while (i < test.data.Length)
 			{
-				// The return value of next() is ignored here. If the engine returns fewer rows
-				// than expected, get() is read from a row that was never advanced to.
-				data.next();
+				// Fewer rows than expected fails the test before get() reads past the last row.
+				if (!data.next())
+				{
+					return false;
+				}
 				int j = 0;
 				while (j < test.data[i].Length)
 				{
