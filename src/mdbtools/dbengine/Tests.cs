@@ -70,7 +70,7 @@ namespace mdbtools.dbengine
 		/// Creates every Test slot first, because each case below writes into tests[i].sql and
 		/// tests[i].data on an existing object. The array size of 38 set in the constructor must
 		/// match the highest index used, 37. Every query reads table 0 ("cars") from buildDB. In an
-		/// FQColumn(t, c), t is the table index and c is the column index, e.g. FQColumn(0, 2) is
+		/// FQColumn(t, c), t is the table index and c is the column index, e.g. FQColumn(TABLE_CARS, FIELD_CARS_MODEL) is
 		/// cars.model.
 		/// </summary>
 		private void buildTestCases()
@@ -86,10 +86,10 @@ namespace mdbtools.dbengine
 			global::mdbtools.dbengine.DataSource dataSource = buildDB();
 			tests[0].sql = buildSelect(new object[1]
 			{
-				new global::mdbtools.dbengine.sql.FQColumn(0, 2)
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL)
 			}, new object[1]
 			{
-				dataSource.getTable(0)
+				dataSource.getTable(TABLE_CARS)
 			}, null, null, null);
 			tests[0].data = new object[5][]
 			{
@@ -116,12 +116,12 @@ namespace mdbtools.dbengine
 			};
 			tests[1].sql = buildSelect(new object[3]
 			{
-				new global::mdbtools.dbengine.sql.FQColumn(0, 0),
-				new global::mdbtools.dbengine.sql.FQColumn(0, 1),
-				new global::mdbtools.dbengine.sql.FQColumn(0, 2)
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_ID),
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MAKE),
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL)
 			}, new object[1]
 			{
-				dataSource.getTable(0)
+				dataSource.getTable(TABLE_CARS)
 			}, null, null, null);
 			tests[1].data = new object[5][]
 			{
@@ -159,11 +159,11 @@ namespace mdbtools.dbengine
 			// A bare Integer in the column list is a constant column. Every row gets the value 1.
 			tests[2].sql = buildSelect(new object[2]
 			{
-				new global::mdbtools.dbengine.sql.FQColumn(0, 2),
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL),
 				new global::java.lang.Integer(1)
 			}, new object[1]
 			{
-				dataSource.getTable(0)
+				dataSource.getTable(TABLE_CARS)
 			}, null, null, null);
 			tests[2].data = new object[5][]
 			{
@@ -195,10 +195,10 @@ namespace mdbtools.dbengine
 			};
 			tests[3].sql = buildSelect(new object[1]
 			{
-				buildFunction(new global::mdbtools.dbengine.functions.Length(), new global::mdbtools.dbengine.sql.FQColumn(0, 2))
+				buildFunction(new global::mdbtools.dbengine.functions.Length(), new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL))
 			}, new object[1]
 			{
-				dataSource.getTable(0)
+				dataSource.getTable(TABLE_CARS)
 			}, null, null, null);
 			// Expected lengths match the model strings, e.g. "contour" and "stratus" are 7,
 			// "viper" and "F-150" are 5, and "ram" is 3.
@@ -227,11 +227,11 @@ namespace mdbtools.dbengine
 			};
 			tests[4].sql = buildSelect(new object[2]
 			{
-				new global::mdbtools.dbengine.sql.FQColumn(0, 1),
-				buildFunction(new global::mdbtools.dbengine.functions.Length(), new global::mdbtools.dbengine.sql.FQColumn(0, 2))
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MAKE),
+				buildFunction(new global::mdbtools.dbengine.functions.Length(), new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL))
 			}, new object[1]
 			{
-				dataSource.getTable(0)
+				dataSource.getTable(TABLE_CARS)
 			}, null, null, null);
 			tests[4].data = new object[5][]
 			{
@@ -263,12 +263,12 @@ namespace mdbtools.dbengine
 			};
 			tests[5].sql = buildSelect(new object[3]
 			{
-				new global::mdbtools.dbengine.sql.FQColumn(0, 0),
-				new global::mdbtools.dbengine.sql.FQColumn(0, 1),
-				buildFunction(new global::mdbtools.dbengine.functions.Upper(), new global::mdbtools.dbengine.sql.FQColumn(0, 2))
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_ID),
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MAKE),
+				buildFunction(new global::mdbtools.dbengine.functions.Upper(), new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL))
 			}, new object[1]
 			{
-				dataSource.getTable(0)
+				dataSource.getTable(TABLE_CARS)
 			}, null, null, null);
 			tests[5].data = new object[5][]
 			{
@@ -305,12 +305,12 @@ namespace mdbtools.dbengine
 			};
 			tests[6].sql = buildSelect(new object[3]
 			{
-				new global::mdbtools.dbengine.sql.FQColumn(0, 0),
-				new global::mdbtools.dbengine.sql.FQColumn(0, 1),
-				buildFunction(new global::mdbtools.dbengine.functions.Lower(), new global::mdbtools.dbengine.sql.FQColumn(0, 2))
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_ID),
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MAKE),
+				buildFunction(new global::mdbtools.dbengine.functions.Lower(), new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL))
 			}, new object[1]
 			{
-				dataSource.getTable(0)
+				dataSource.getTable(TABLE_CARS)
 			}, null, null, null);
 			// Lower turns "F-150" into "f-150". Test 5 expects Upper to leave it as "F-150".
 			tests[6].data = new object[5][]
@@ -353,7 +353,7 @@ namespace mdbtools.dbengine
 				buildFunction(new global::mdbtools.dbengine.functions.Count(), new global::java.lang.Integer(1))
 			}, new object[1]
 			{
-				dataSource.getTable(0)
+				dataSource.getTable(TABLE_CARS)
 			}, null, null, null);
 			tests[7].data = new object[1][]
 			{
@@ -368,7 +368,7 @@ namespace mdbtools.dbengine
 				new global::java.lang.Integer(1)
 			}, new object[1]
 			{
-				dataSource.getTable(0)
+				dataSource.getTable(TABLE_CARS)
 			}, null, null, null);
 			tests[8].data = new object[1][]
 			{
@@ -383,10 +383,10 @@ namespace mdbtools.dbengine
 			// the minimum becomes "contour".
 			tests[9].sql = buildSelect(new object[1]
 			{
-				buildFunction(new global::mdbtools.dbengine.functions.Max(), new global::mdbtools.dbengine.sql.FQColumn(0, 2))
+				buildFunction(new global::mdbtools.dbengine.functions.Max(), new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL))
 			}, new object[1]
 			{
-				dataSource.getTable(0)
+				dataSource.getTable(TABLE_CARS)
 			}, null, null, null);
 			tests[9].data = new object[1][]
 			{
@@ -397,10 +397,10 @@ namespace mdbtools.dbengine
 			};
 			tests[10].sql = buildSelect(new object[1]
 			{
-				buildFunction(new global::mdbtools.dbengine.functions.Max(), new global::mdbtools.dbengine.sql.FQColumn(0, 0))
+				buildFunction(new global::mdbtools.dbengine.functions.Max(), new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_ID))
 			}, new object[1]
 			{
-				dataSource.getTable(0)
+				dataSource.getTable(TABLE_CARS)
 			}, null, null, null);
 			tests[10].data = new object[1][]
 			{
@@ -411,10 +411,10 @@ namespace mdbtools.dbengine
 			};
 			tests[11].sql = buildSelect(new object[1]
 			{
-				buildFunction(new global::mdbtools.dbengine.functions.Min(), new global::mdbtools.dbengine.sql.FQColumn(0, 0))
+				buildFunction(new global::mdbtools.dbengine.functions.Min(), new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_ID))
 			}, new object[1]
 			{
-				dataSource.getTable(0)
+				dataSource.getTable(TABLE_CARS)
 			}, null, null, null);
 			tests[11].data = new object[1][]
 			{
@@ -425,10 +425,10 @@ namespace mdbtools.dbengine
 			};
 			tests[12].sql = buildSelect(new object[1]
 			{
-				buildFunction(new global::mdbtools.dbengine.functions.Min(), new global::mdbtools.dbengine.sql.FQColumn(0, 2))
+				buildFunction(new global::mdbtools.dbengine.functions.Min(), new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL))
 			}, new object[1]
 			{
-				dataSource.getTable(0)
+				dataSource.getTable(TABLE_CARS)
 			}, null, null, null);
 			tests[12].data = new object[1][]
 			{
@@ -439,10 +439,10 @@ namespace mdbtools.dbengine
 			};
 			tests[13].sql = buildSelect(new object[1]
 			{
-				buildFunction(new global::mdbtools.dbengine.functions.Min(), buildFunction(new global::mdbtools.dbengine.functions.Lower(), new global::mdbtools.dbengine.sql.FQColumn(0, 2)))
+				buildFunction(new global::mdbtools.dbengine.functions.Min(), buildFunction(new global::mdbtools.dbengine.functions.Lower(), new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL)))
 			}, new object[1]
 			{
-				dataSource.getTable(0)
+				dataSource.getTable(TABLE_CARS)
 			}, null, null, null);
 			tests[13].data = new object[1][]
 			{
@@ -453,10 +453,10 @@ namespace mdbtools.dbengine
 			};
 			tests[14].sql = buildSelect(new object[1]
 			{
-				buildFunction(new global::mdbtools.dbengine.functions.Max(), buildFunction(new global::mdbtools.dbengine.functions.Length(), new global::mdbtools.dbengine.sql.FQColumn(0, 2)))
+				buildFunction(new global::mdbtools.dbengine.functions.Max(), buildFunction(new global::mdbtools.dbengine.functions.Length(), new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL)))
 			}, new object[1]
 			{
-				dataSource.getTable(0)
+				dataSource.getTable(TABLE_CARS)
 			}, null, null, null);
 			tests[14].data = new object[1][]
 			{
@@ -467,10 +467,10 @@ namespace mdbtools.dbengine
 			};
 			tests[15].sql = buildSelect(new object[1]
 			{
-				buildFunction(new global::mdbtools.dbengine.functions.Min(), buildFunction(new global::mdbtools.dbengine.functions.Length(), new global::mdbtools.dbengine.sql.FQColumn(0, 2)))
+				buildFunction(new global::mdbtools.dbengine.functions.Min(), buildFunction(new global::mdbtools.dbengine.functions.Length(), new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL)))
 			}, new object[1]
 			{
-				dataSource.getTable(0)
+				dataSource.getTable(TABLE_CARS)
 			}, null, null, null);
 			tests[15].data = new object[1][]
 			{
@@ -484,13 +484,13 @@ namespace mdbtools.dbengine
 			tests[16].sql = buildSelect(new object[2]
 			{
 				buildFunction(new global::mdbtools.dbengine.functions.Count(), new global::java.lang.Integer(1)),
-				new global::mdbtools.dbengine.sql.FQColumn(0, 1)
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MAKE)
 			}, new object[1]
 			{
-				dataSource.getTable(0)
+				dataSource.getTable(TABLE_CARS)
 			}, null, new global::mdbtools.dbengine.sql.FQColumn[1]
 			{
-				new global::mdbtools.dbengine.sql.FQColumn(0, 1)
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MAKE)
 			}, null);
 			tests[16].data = new object[2][]
 			{
@@ -510,11 +510,11 @@ namespace mdbtools.dbengine
 			// order (viper, stratus, ram), so this case expects a stable sort.
 			tests[17].sql = buildSelect(new object[2]
 			{
-				new global::mdbtools.dbengine.sql.FQColumn(0, 1),
-				new global::mdbtools.dbengine.sql.FQColumn(0, 2)
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MAKE),
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL)
 			}, new object[1]
 			{
-				dataSource.getTable(0)
+				dataSource.getTable(TABLE_CARS)
 			}, null, null, new object[1][]
 			{
 				new object[2]
@@ -553,11 +553,11 @@ namespace mdbtools.dbengine
 			};
 			tests[18].sql = buildSelect(new object[2]
 			{
-				new global::mdbtools.dbengine.sql.FQColumn(0, 1),
-				new global::mdbtools.dbengine.sql.FQColumn(0, 2)
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MAKE),
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL)
 			}, new object[1]
 			{
-				dataSource.getTable(0)
+				dataSource.getTable(TABLE_CARS)
 			}, null, null, new object[2][]
 			{
 				new object[2]
@@ -603,11 +603,11 @@ namespace mdbtools.dbengine
 			};
 			tests[19].sql = buildSelect(new object[2]
 			{
-				new global::mdbtools.dbengine.sql.FQColumn(0, 1),
-				buildFunction(new global::mdbtools.dbengine.functions.Lower(), new global::mdbtools.dbengine.sql.FQColumn(0, 2))
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MAKE),
+				buildFunction(new global::mdbtools.dbengine.functions.Lower(), new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL))
 			}, new object[1]
 			{
-				dataSource.getTable(0)
+				dataSource.getTable(TABLE_CARS)
 			}, null, null, new object[2][]
 			{
 				new object[2]
@@ -655,21 +655,21 @@ namespace mdbtools.dbengine
 			// queries and expected data.
 			tests[20].sql = buildSelect(new object[2]
 			{
-				new global::mdbtools.dbengine.sql.FQColumn(0, 1),
-				new global::mdbtools.dbengine.sql.FQColumn(0, 2)
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MAKE),
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL)
 			}, new object[1]
 			{
-				dataSource.getTable(0)
+				dataSource.getTable(TABLE_CARS)
 			}, null, null, new object[2][]
 			{
 				new object[2]
 				{
-					new global::mdbtools.dbengine.sql.FQColumn(0, 1),
+					new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MAKE),
 					new global::java.lang.Boolean(true)
 				},
 				new object[2]
 				{
-					new global::mdbtools.dbengine.sql.FQColumn(0, 2),
+					new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL),
 					new global::java.lang.Boolean(true)
 				}
 			});
@@ -703,21 +703,21 @@ namespace mdbtools.dbengine
 			};
 			tests[21].sql = buildSelect(new object[2]
 			{
-				new global::mdbtools.dbengine.sql.FQColumn(0, 1),
-				new global::mdbtools.dbengine.sql.FQColumn(0, 2)
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MAKE),
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL)
 			}, new object[1]
 			{
-				dataSource.getTable(0)
+				dataSource.getTable(TABLE_CARS)
 			}, null, null, new object[2][]
 			{
 				new object[2]
 				{
-					new global::mdbtools.dbengine.sql.FQColumn(0, 1),
+					new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MAKE),
 					new global::java.lang.Boolean(true)
 				},
 				new object[2]
 				{
-					new global::mdbtools.dbengine.sql.FQColumn(0, 2),
+					new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL),
 					new global::java.lang.Boolean(true)
 				}
 			});
@@ -751,21 +751,21 @@ namespace mdbtools.dbengine
 			};
 			tests[22].sql = buildSelect(new object[2]
 			{
-				new global::mdbtools.dbengine.sql.FQColumn(0, 1),
-				new global::mdbtools.dbengine.sql.FQColumn(0, 2)
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MAKE),
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL)
 			}, new object[1]
 			{
-				dataSource.getTable(0)
+				dataSource.getTable(TABLE_CARS)
 			}, null, null, new object[2][]
 			{
 				new object[2]
 				{
-					new global::mdbtools.dbengine.sql.FQColumn(0, 1),
+					new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MAKE),
 					new global::java.lang.Boolean(true)
 				},
 				new object[2]
 				{
-					new global::mdbtools.dbengine.sql.FQColumn(0, 2),
+					new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL),
 					new global::java.lang.Boolean(true)
 				}
 			});
@@ -799,21 +799,21 @@ namespace mdbtools.dbengine
 			};
 			tests[23].sql = buildSelect(new object[2]
 			{
-				new global::mdbtools.dbengine.sql.FQColumn(0, 1),
-				new global::mdbtools.dbengine.sql.FQColumn(0, 2)
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MAKE),
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL)
 			}, new object[1]
 			{
-				dataSource.getTable(0)
+				dataSource.getTable(TABLE_CARS)
 			}, null, null, new object[2][]
 			{
 				new object[2]
 				{
-					new global::mdbtools.dbengine.sql.FQColumn(0, 1),
+					new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MAKE),
 					new global::java.lang.Boolean(true)
 				},
 				new object[2]
 				{
-					new global::mdbtools.dbengine.sql.FQColumn(0, 2),
+					new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL),
 					new global::java.lang.Boolean(true)
 				}
 			});
@@ -849,22 +849,22 @@ namespace mdbtools.dbengine
 			// sorted order.
 			tests[24].sql = buildSelect(new object[3]
 			{
-				new global::mdbtools.dbengine.sql.FQColumn(0, 0),
-				new global::mdbtools.dbengine.sql.FQColumn(0, 1),
-				new global::mdbtools.dbengine.sql.FQColumn(0, 2)
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_ID),
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MAKE),
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL)
 			}, new object[1]
 			{
-				dataSource.getTable(0)
+				dataSource.getTable(TABLE_CARS)
 			}, null, null, new object[2][]
 			{
 				new object[2]
 				{
-					new global::mdbtools.dbengine.sql.FQColumn(0, 1),
+					new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MAKE),
 					new global::java.lang.Boolean(true)
 				},
 				new object[2]
 				{
-					new global::mdbtools.dbengine.sql.FQColumn(0, 2),
+					new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL),
 					new global::java.lang.Boolean(true)
 				}
 			});
@@ -905,15 +905,15 @@ namespace mdbtools.dbengine
 			// dodge rows first, in table order.
 			tests[25].sql = buildSelect(new object[1]
 			{
-				new global::mdbtools.dbengine.sql.FQColumn(0, 0)
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_ID)
 			}, new object[1]
 			{
-				dataSource.getTable(0)
+				dataSource.getTable(TABLE_CARS)
 			}, null, null, new object[1][]
 			{
 				new object[2]
 				{
-					new global::mdbtools.dbengine.sql.FQColumn(0, 1),
+					new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MAKE),
 					new global::java.lang.Boolean(true)
 				}
 			});
@@ -942,11 +942,11 @@ namespace mdbtools.dbengine
 			};
 			tests[26].sql = buildSelect(new object[2]
 			{
-				new global::mdbtools.dbengine.sql.FQColumn(0, 1),
-				new global::mdbtools.dbengine.sql.FQColumn(0, 2)
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MAKE),
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL)
 			}, new object[1]
 			{
-				dataSource.getTable(0)
+				dataSource.getTable(TABLE_CARS)
 			}, null, null, new object[2][]
 			{
 				new object[2]
@@ -956,7 +956,7 @@ namespace mdbtools.dbengine
 				},
 				new object[2]
 				{
-					new global::mdbtools.dbengine.sql.FQColumn(0, 2),
+					new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL),
 					new global::java.lang.Boolean(true)
 				}
 			});
@@ -993,16 +993,16 @@ namespace mdbtools.dbengine
 			// engine to keep that grouping.
 			tests[27].sql = buildSelect(new object[2]
 			{
-				new global::mdbtools.dbengine.sql.FQColumn(0, 1),
-				new global::mdbtools.dbengine.sql.FQColumn(0, 2)
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MAKE),
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL)
 			}, new object[1]
 			{
-				dataSource.getTable(0)
+				dataSource.getTable(TABLE_CARS)
 			}, null, null, new object[1][]
 			{
 				new object[2]
 				{
-					new global::mdbtools.dbengine.sql.FQColumn(0, 2),
+					new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL),
 					new global::java.lang.Boolean(false)
 				}
 			});
@@ -1039,21 +1039,21 @@ namespace mdbtools.dbengine
 			// a hidden column.
 			tests[28].sql = buildSelect(new object[2]
 			{
-				new global::mdbtools.dbengine.sql.FQColumn(0, 1),
-				new global::mdbtools.dbengine.sql.FQColumn(0, 2)
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MAKE),
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL)
 			}, new object[1]
 			{
-				dataSource.getTable(0)
+				dataSource.getTable(TABLE_CARS)
 			}, null, null, new object[2][]
 			{
 				new object[2]
 				{
-					new global::mdbtools.dbengine.sql.FQColumn(0, 1),
+					new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MAKE),
 					new global::java.lang.Boolean(false)
 				},
 				new object[2]
 				{
-					new global::mdbtools.dbengine.sql.FQColumn(0, 3),
+					new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_OWNER),
 					new global::java.lang.Boolean(true)
 				}
 			});
@@ -1090,13 +1090,13 @@ namespace mdbtools.dbengine
 			tests[29].sql = buildSelect(new object[2]
 			{
 				buildFunction(new global::mdbtools.dbengine.functions.Count(), new global::java.lang.Integer(1)),
-				new global::mdbtools.dbengine.sql.FQColumn(0, 1)
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MAKE)
 			}, new object[1]
 			{
-				dataSource.getTable(0)
+				dataSource.getTable(TABLE_CARS)
 			}, null, new global::mdbtools.dbengine.sql.FQColumn[1]
 			{
-				new global::mdbtools.dbengine.sql.FQColumn(0, 1)
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MAKE)
 			}, new object[1][]
 			{
 				new object[2]
@@ -1123,13 +1123,13 @@ namespace mdbtools.dbengine
 			// 0, 1 and 2, and each is expected to match no rows.
 			tests[30].sql = buildSelect(new object[3]
 			{
-				new global::mdbtools.dbengine.sql.FQColumn(0, 0),
-				new global::mdbtools.dbengine.sql.FQColumn(0, 1),
-				new global::mdbtools.dbengine.sql.FQColumn(0, 2)
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_ID),
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MAKE),
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL)
 			}, new object[1]
 			{
-				dataSource.getTable(0)
-			}, buildEquation(new global::mdbtools.dbengine.sql.FQColumn(0, 1), 0, "dodge"), null, null);
+				dataSource.getTable(TABLE_CARS)
+			}, buildEquation(new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MAKE), 0, "dodge"), null, null);
 			tests[30].data = new object[3][]
 			{
 				new object[3]
@@ -1153,13 +1153,13 @@ namespace mdbtools.dbengine
 			};
 			tests[31].sql = buildSelect(new object[3]
 			{
-				new global::mdbtools.dbengine.sql.FQColumn(0, 0),
-				new global::mdbtools.dbengine.sql.FQColumn(0, 1),
-				new global::mdbtools.dbengine.sql.FQColumn(0, 2)
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_ID),
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MAKE),
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL)
 			}, new object[1]
 			{
-				dataSource.getTable(0)
-			}, buildEquation(new global::mdbtools.dbengine.sql.FQColumn(0, 1), 3, "dodge"), null, null);
+				dataSource.getTable(TABLE_CARS)
+			}, buildEquation(new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MAKE), 3, "dodge"), null, null);
 			tests[31].data = new object[2][]
 			{
 				new object[3]
@@ -1177,45 +1177,45 @@ namespace mdbtools.dbengine
 			};
 			tests[32].sql = buildSelect(new object[3]
 			{
-				new global::mdbtools.dbengine.sql.FQColumn(0, 0),
-				new global::mdbtools.dbengine.sql.FQColumn(0, 1),
-				new global::mdbtools.dbengine.sql.FQColumn(0, 2)
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_ID),
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MAKE),
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL)
 			}, new object[1]
 			{
-				dataSource.getTable(0)
+				dataSource.getTable(TABLE_CARS)
 			}, buildEquation(new global::java.lang.Integer(1), 0, new global::java.lang.Integer(0)), null, null);
 			tests[32].data = new object[0][];
 			tests[33].sql = buildSelect(new object[3]
 			{
-				new global::mdbtools.dbengine.sql.FQColumn(0, 0),
-				new global::mdbtools.dbengine.sql.FQColumn(0, 1),
-				new global::mdbtools.dbengine.sql.FQColumn(0, 2)
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_ID),
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MAKE),
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL)
 			}, new object[1]
 			{
-				dataSource.getTable(0)
+				dataSource.getTable(TABLE_CARS)
 			}, buildEquation(new global::java.lang.Integer(10), 1, new global::java.lang.Integer(9)), null, null);
 			tests[33].data = new object[0][];
 			tests[34].sql = buildSelect(new object[3]
 			{
-				new global::mdbtools.dbengine.sql.FQColumn(0, 0),
-				new global::mdbtools.dbengine.sql.FQColumn(0, 1),
-				new global::mdbtools.dbengine.sql.FQColumn(0, 2)
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_ID),
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MAKE),
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL)
 			}, new object[1]
 			{
-				dataSource.getTable(0)
+				dataSource.getTable(TABLE_CARS)
 			}, buildEquation(new global::java.lang.Integer(1), 2, new global::java.lang.Integer(4)), null, null);
 			tests[34].data = new object[0][];
 			// In buildCondition, operator 0 joins the two equations so that only the row meeting
 			// both is kept, a single row. Operator 1 in test 36 keeps rows meeting either one.
 			tests[35].sql = buildSelect(new object[3]
 			{
-				new global::mdbtools.dbengine.sql.FQColumn(0, 0),
-				new global::mdbtools.dbengine.sql.FQColumn(0, 1),
-				new global::mdbtools.dbengine.sql.FQColumn(0, 2)
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_ID),
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MAKE),
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL)
 			}, new object[1]
 			{
-				dataSource.getTable(0)
-			}, buildCondition(buildEquation(new global::mdbtools.dbengine.sql.FQColumn(0, 1), 0, "dodge"), 0, buildEquation(new global::mdbtools.dbengine.sql.FQColumn(0, 2), 0, "stratus")), null, null);
+				dataSource.getTable(TABLE_CARS)
+			}, buildCondition(buildEquation(new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MAKE), 0, "dodge"), 0, buildEquation(new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL), 0, "stratus")), null, null);
 			tests[35].data = new object[1][]
 			{
 				new object[3]
@@ -1227,13 +1227,13 @@ namespace mdbtools.dbengine
 			};
 			tests[36].sql = buildSelect(new object[3]
 			{
-				new global::mdbtools.dbengine.sql.FQColumn(0, 0),
-				new global::mdbtools.dbengine.sql.FQColumn(0, 1),
-				new global::mdbtools.dbengine.sql.FQColumn(0, 2)
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_ID),
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MAKE),
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL)
 			}, new object[1]
 			{
-				dataSource.getTable(0)
-			}, buildCondition(buildEquation(new global::mdbtools.dbengine.sql.FQColumn(0, 1), 0, "ford"), 1, buildEquation(new global::mdbtools.dbengine.sql.FQColumn(0, 2), 0, "stratus")), null, null);
+				dataSource.getTable(TABLE_CARS)
+			}, buildCondition(buildEquation(new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MAKE), 0, "ford"), 1, buildEquation(new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL), 0, "stratus")), null, null);
 			tests[36].data = new object[3][]
 			{
 				new object[3]
@@ -1259,15 +1259,15 @@ namespace mdbtools.dbengine
 			// no separator, e.g. "ford" + "contour" gives "fordcontour".
 			tests[37].sql = buildSelect(new object[2]
 			{
-				new global::mdbtools.dbengine.sql.FQColumn(0, 0),
+				new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_ID),
 				buildFunction(new global::mdbtools.dbengine.functions.ConCat(), new global::mdbtools.dbengine.sql.FQColumn[2]
 				{
-					new global::mdbtools.dbengine.sql.FQColumn(0, 1),
-					new global::mdbtools.dbengine.sql.FQColumn(0, 2)
+					new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MAKE),
+					new global::mdbtools.dbengine.sql.FQColumn(TABLE_CARS, FIELD_CARS_MODEL)
 				})
 			}, new object[1]
 			{
-				dataSource.getTable(0)
+				dataSource.getTable(TABLE_CARS)
 			}, null, null, null);
 			tests[37].data = new object[5][]
 			{
@@ -1406,9 +1406,9 @@ namespace mdbtools.dbengine
 		{
 			SimpleDataSource simpleDataSource = new SimpleDataSource(this);
 			SimpleDataSource.SetTables(simpleDataSource, new SimpleDataSourceTable[4]);
-			SimpleDataSource.GetTables(simpleDataSource)[0] = new SimpleDataSourceTable(this);
-			SimpleDataSourceTable.SetName(SimpleDataSource.GetTables(simpleDataSource)[0], "cars");
-			SimpleDataSource.GetTables(simpleDataSource)[0].columnNames = new string[4]
+			SimpleDataSource.GetTables(simpleDataSource)[TABLE_CARS] = new SimpleDataSourceTable(this);
+			SimpleDataSourceTable.SetName(SimpleDataSource.GetTables(simpleDataSource)[TABLE_CARS], "cars");
+			SimpleDataSource.GetTables(simpleDataSource)[TABLE_CARS].columnNames = new string[4]
 			{
 				"id",
 				"make",
@@ -1418,7 +1418,7 @@ namespace mdbtools.dbengine
 			// Expected results in the tests are derived from these five rows. Changing a value or
 			// the row order changes the expected data of many cases, especially the sort cases
 			// that depend on a stable order.
-			SimpleDataSource.GetTables(simpleDataSource)[0].data = new object[5][]
+			SimpleDataSource.GetTables(simpleDataSource)[TABLE_CARS].data = new object[5][]
 			{
 				new object[4]
 				{
@@ -1456,15 +1456,15 @@ namespace mdbtools.dbengine
 					new global::java.lang.Integer(1)
 				}
 			};
-			SimpleDataSource.GetTables(simpleDataSource)[1] = new SimpleDataSourceTable(this);
-			SimpleDataSourceTable.SetName(SimpleDataSource.GetTables(simpleDataSource)[1], "person");
-			SimpleDataSource.GetTables(simpleDataSource)[1].columnNames = new string[3]
+			SimpleDataSource.GetTables(simpleDataSource)[TABLE_PERSON] = new SimpleDataSourceTable(this);
+			SimpleDataSourceTable.SetName(SimpleDataSource.GetTables(simpleDataSource)[TABLE_PERSON], "person");
+			SimpleDataSource.GetTables(simpleDataSource)[TABLE_PERSON].columnNames = new string[3]
 			{
 				"id",
 				"name",
 				"location"
 			};
-			SimpleDataSource.GetTables(simpleDataSource)[1].data = new object[4][]
+			SimpleDataSource.GetTables(simpleDataSource)[TABLE_PERSON].data = new object[4][]
 			{
 				new object[3]
 				{
@@ -1491,14 +1491,14 @@ namespace mdbtools.dbengine
 					new global::java.lang.Integer(3)
 				}
 			};
-			SimpleDataSource.GetTables(simpleDataSource)[2] = new SimpleDataSourceTable(this);
-			SimpleDataSourceTable.SetName(SimpleDataSource.GetTables(simpleDataSource)[2], "a");
-			SimpleDataSource.GetTables(simpleDataSource)[2].columnNames = new string[2]
+			SimpleDataSource.GetTables(simpleDataSource)[TABLE_A] = new SimpleDataSourceTable(this);
+			SimpleDataSourceTable.SetName(SimpleDataSource.GetTables(simpleDataSource)[TABLE_A], "a");
+			SimpleDataSource.GetTables(simpleDataSource)[TABLE_A].columnNames = new string[2]
 			{
 				"id",
 				"s"
 			};
-			SimpleDataSource.GetTables(simpleDataSource)[2].data = new object[2][]
+			SimpleDataSource.GetTables(simpleDataSource)[TABLE_A].data = new object[2][]
 			{
 				new object[2]
 				{
@@ -1511,16 +1511,16 @@ namespace mdbtools.dbengine
 					"hi"
 				}
 			};
-			SimpleDataSource.GetTables(simpleDataSource)[3] = new SimpleDataSourceTable(this);
-			SimpleDataSourceTable.SetName(SimpleDataSource.GetTables(simpleDataSource)[3], "location");
-			SimpleDataSource.GetTables(simpleDataSource)[3].columnNames = new string[3]
+			SimpleDataSource.GetTables(simpleDataSource)[TABLE_LOCATION] = new SimpleDataSourceTable(this);
+			SimpleDataSourceTable.SetName(SimpleDataSource.GetTables(simpleDataSource)[TABLE_LOCATION], "location");
+			SimpleDataSource.GetTables(simpleDataSource)[TABLE_LOCATION].columnNames = new string[3]
 			{
 				"id",
 				"city",
 				"state"
 			};
 			// Ids here are strings, unlike the Integer ids of the other tables.
-			SimpleDataSource.GetTables(simpleDataSource)[3].data = new object[3][]
+			SimpleDataSource.GetTables(simpleDataSource)[TABLE_LOCATION].data = new object[3][]
 			{
 				new object[3]
 				{
