@@ -17,12 +17,12 @@ namespace __WorkaroundBaseClass__.ucar.ma2
 	public abstract class ArrayStructure : global::ucar.ma2.Array
 	{
 		[global::IKVM.Attributes.HideFromJava]
-		internal ArrayStructure(int[] shape) : base((int[])shape)
+		internal ArrayStructure(int[] shape) : base(shape)
 		{
 		}
 
 		[global::IKVM.Attributes.HideFromJava]
-		internal ArrayStructure(global::ucar.ma2.Index index) : base((global::ucar.ma2.Index)index)
+		internal ArrayStructure(global::ucar.ma2.Index index) : base(index)
 		{
 		}
 

@@ -33,7 +33,7 @@ namespace com.dorsavo.kryo
 		{
 			// Stores the serializer type under the single member "value", the name Java reads
 			// through value().
-			setValue("value", (object)value);
+			setValue("value", value);
 		}
 
 		

@@ -49,7 +49,7 @@ namespace ch.velrero.cisd.hdf5
 			[global::IKVM.Attributes.HideFromJava]
 			set
 			{
-				setValue("memberName", (object)value);
+				setValue("memberName", value);
 			}
 		} 
 		
@@ -69,7 +69,7 @@ namespace ch.velrero.cisd.hdf5
 			[global::IKVM.Attributes.HideFromJava]
 			set
 			{
-				setValue("typeName", (object)value);
+				setValue("typeName", value);
 			}
 		} 
 		
@@ -89,7 +89,7 @@ namespace ch.velrero.cisd.hdf5
 			[global::IKVM.Attributes.HideFromJava]
 			set
 			{
-				setValue("dimensions", (object)value);
+				setValue("dimensions", value);
 			}
 		} 
 		
@@ -97,7 +97,7 @@ namespace ch.velrero.cisd.hdf5
 		// not fail on an unboxing cast.
 		bool CompoundElement.unsigned()
 		{
-			return (bool)getBooleanValue("unsigned");
+			return getBooleanValue("unsigned");
 		}
 		
 		[global::IKVM.Attributes.HideFromJava]
@@ -111,13 +111,13 @@ namespace ch.velrero.cisd.hdf5
 			[global::IKVM.Attributes.HideFromJava]
 			set
 			{
-				setValue("unsigned", (object)value);
+				setValue("unsigned", value);
 			}
 		} 
 		
 		bool CompoundElement.variableLength()
 		{
-			return (bool)getBooleanValue("variableLength");
+			return getBooleanValue("variableLength");
 		}
 		
 		[global::IKVM.Attributes.HideFromJava]
@@ -131,13 +131,13 @@ namespace ch.velrero.cisd.hdf5
 			[global::IKVM.Attributes.HideFromJava]
 			set
 			{
-				setValue("variableLength", (object)value);
+				setValue("variableLength", value);
 			}
 		} 
 		
 		bool CompoundElement.reference()
 		{
-			return (bool)getBooleanValue("reference");
+			return getBooleanValue("reference");
 		}
 		
 		[global::IKVM.Attributes.HideFromJava]
@@ -151,7 +151,7 @@ namespace ch.velrero.cisd.hdf5
 			[global::IKVM.Attributes.HideFromJava]
 			set
 			{
-				setValue("reference", (object)value);
+				setValue("reference", value);
 			}
 		} 
 		
@@ -173,7 +173,7 @@ namespace ch.velrero.cisd.hdf5
 			[global::IKVM.Attributes.HideFromJava]
 			set
 			{
-				setValue("typeVariant", (object)value);
+				setValue("typeVariant", value);
 			}
 		} 
 	}

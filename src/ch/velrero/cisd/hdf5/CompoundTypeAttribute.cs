@@ -42,14 +42,14 @@ namespace ch.velrero.cisd.hdf5
 			[global::IKVM.Attributes.HideFromJava]
 			set
 			{
-				setValue("name", (object)value);
+				setValue("name", value);
 			}
 		} 
 		
 		// When true, fields are mapped without each needing its own CompoundElement marker.
 		bool CompoundType.mapAllFields()
 		{
-			return (bool)getBooleanValue("mapAllFields");
+			return getBooleanValue("mapAllFields");
 		}
 		
 		[global::IKVM.Attributes.HideFromJava]
@@ -63,7 +63,7 @@ namespace ch.velrero.cisd.hdf5
 			[global::IKVM.Attributes.HideFromJava]
 			set
 			{
-				setValue("mapAllFields", (object)value);
+				setValue("mapAllFields", value);
 			}
 		} 
 	}
