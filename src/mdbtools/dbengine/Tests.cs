@@ -70,7 +70,7 @@ namespace mdbtools.dbengine
 		/// Creates every Test slot first, because each case below writes into tests[i].sql and
 		/// tests[i].data on an existing object. The array size of 38 set in the constructor must
 		/// match the highest index used, 37. Every query reads table 0 ("cars") from buildDB. In an
-		/// FQColumn(t, c), t is the table index and c is the column index, e.g. FQColumn(TABLE_CARS, FIELD_CARS_MODEL) is
+		/// FQColumn(t, c), t is the table index and c is the column index, e.g. FQColumn(0, 2) is
 		/// cars.model.
 		/// </summary>
 		private void buildTestCases()
@@ -1315,10 +1315,10 @@ namespace mdbtools.dbengine
 			int i = start;
 			while (i <= end)
 			{
-				int num;
+				int passed;
 				try
 				{
-					num = (runTest(i) ? 1 : 0);
+					passed = (runTest(i) ? 1 : 0);
 				}
 				catch (global::System.Exception _x)
 				{
@@ -1331,11 +1331,11 @@ namespace mdbtools.dbengine
 						throw;
 					}
 					ex.printStackTrace();
-					num = 0;
+					passed = 0;
 				}
-				// num stays an int, 1 for a pass and 0 for a failure, so the exception path can
+				// passed stays an int, 1 for a pass and 0 for a failure, so the exception path can
 				// set failure through the same check.
-				if (num == 0)
+				if (passed == 0)
 				{
 					totalFailed++;
 
@@ -1636,13 +1636,13 @@ namespace mdbtools.dbengine
 			new Tests().go();
 		}
 
-		private global::mdbtools.dbengine.sql.Join buildJoin(object left, int joinType, global::mdbtools.dbengine.Table right, global::mdbtools.dbengine.sql.Equation oqEquation)
+		private global::mdbtools.dbengine.sql.Join buildJoin(object left, int joinType, global::mdbtools.dbengine.Table right, global::mdbtools.dbengine.sql.Equation equation)
 		{
 			global::mdbtools.dbengine.sql.Join join = new global::mdbtools.dbengine.sql.Join();
 			join.setLeft(left);
 			join.setType(joinType);
 			join.setRight(right);
-			join.setEquation(oqEquation);
+			join.setEquation(equation);
 			return join;
 		}
 
